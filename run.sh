@@ -21,7 +21,7 @@ for i in $(seq 30); do (echo > /dev/tcp/127.0.0.1/8731) 2> /dev/null && break; s
 
 XVFB=(xvfb-run -a -s "-screen 0 1280x1024x24")
 if [ "$1" = test ]; then
-    timeout 900 "${XVFB[@]}" mono "$XUNIT_CONSOLE" tests/bin/Debug/net48/RDPClient.Tests.dll -parallel none
+    timeout 300 "${XVFB[@]}" mono "$XUNIT_CONSOLE" tests/bin/Debug/net48/RDPClient.Tests.dll -parallel none
 elif [ -n "$DISPLAY" ]; then
     mono bin/Debug/net48/RDPClient.exe
 else
