@@ -7,6 +7,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RDPClient.HostingWebSvc;
@@ -132,7 +133,8 @@ namespace RDPClient
         public RdpDetails doGetRdpDetails(String strEmail, String strPassword)
         {
             AppHostingServiceClient objClient = new AppHostingServiceClient(clsCustomHttpBinding.doCreateBasicHttpBinding(), new EndpointAddress(clsGlobalConstants.STR_WEB_SERVICE_END_POINT));
-            RdpDetails objRdpDetails = objClient.GetRdpDetails(strEmail, strPassword);
+            // called off the UI thread: under Mono the call's completions would wait for the UI thread's blocked message loop
+            RdpDetails objRdpDetails = Task.Run(() => objClient.GetRdpDetails(strEmail, strPassword)).GetAwaiter().GetResult();
             objClient.Close();
             return objRdpDetails;
         }
