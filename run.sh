@@ -12,8 +12,19 @@ if [ "$1" = test ]; then export HOME="$(mktemp -d)"; fi
 mkdir -p "$HOME/.local/share/fonts"
 cp 002_RDPClient/src/Fonts/Montserrat-Regular.ttf "$HOME/.local/share/fonts/"
 fc-cache -f > /dev/null
+# The stand-in hosting service answers over HTTPS: made once for the user, a self-signed certificate for
+# localhost is what Mono's HttpListener serves on port 8731 and what the user's Mono trust store trusts.
+CERT_DIR="$HOME/.config/.mono/httplistener"
+if [ ! -f "$CERT_DIR/8731.pvk" ]; then
+    mkdir -p "$CERT_DIR"
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext subjectAltName=DNS:localhost \
+        -keyout "$CERT_DIR/8731.key" -out "$CERT_DIR/8731.crt" 2> /dev/null
+    openssl x509 -in "$CERT_DIR/8731.crt" -outform DER -out "$CERT_DIR/8731.cer"
+    cert-sync --user "$CERT_DIR/8731.crt" > /dev/null
+    openssl rsa -in "$CERT_DIR/8731.key" -outform PVK -pvk-none -out "$CERT_DIR/8731.pvk" 2> /dev/null
+fi
 
-export RDPCLIENT_WEB_SERVICE_END_POINT=http://127.0.0.1:8731/AppHostingService.svc
+export RDPCLIENT_WEB_SERVICE_END_POINT=https://localhost:8731/AppHostingService.svc
 export PATH="$PWD/stubs:$PATH"
 mono stubs/HostingService/bin/Debug/net48/HostingService.exe "$RDPCLIENT_WEB_SERVICE_END_POINT" &
 trap "kill $!" EXIT

@@ -87,6 +87,12 @@ namespace RDPClient.Tests
             using (frmLogin objLogin = new frmLogin())
             {
                 Assert.False(objLogin.doGetRdpDetails(Helpers.STR_EMAIL, "wrong-password").IsValid);
+
+                // the account and its details are not sent over plain HTTP
+                String strEndPoint = clsGlobalConstants.STR_WEB_SERVICE_END_POINT;
+                clsGlobalConstants.STR_WEB_SERVICE_END_POINT = strEndPoint.Replace("https:", "http:");
+                Assert.Throws<ArgumentException>(() => objLogin.doGetRdpDetails(Helpers.STR_EMAIL, Helpers.STR_PASSWORD));
+                clsGlobalConstants.STR_WEB_SERVICE_END_POINT = strEndPoint;
             }
         }
 

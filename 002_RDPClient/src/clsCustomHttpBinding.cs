@@ -33,7 +33,7 @@ namespace RDPClient
                 objBasicHttpBinding.ReaderQuotas.MaxArrayLength = 16384;
                 objBasicHttpBinding.ReaderQuotas.MaxBytesPerRead = 4096;
                 objBasicHttpBinding.ReaderQuotas.MaxNameTableCharCount = 16384;
-                objBasicHttpBinding.Security.Mode = BasicHttpSecurityMode.None;
+                objBasicHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
                 objBasicHttpBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
                 objBasicHttpBinding.Security.Transport.ProxyCredentialType = HttpProxyCredentialType.None;
                 objBasicHttpBinding.Security.Transport.Realm = "";

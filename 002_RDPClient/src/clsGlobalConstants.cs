@@ -10,7 +10,7 @@ namespace RDPClient
         public static string STR_SIGNATURE = @"{3D7A38B7-E8EB-49AB-8A3D-697424AE5E50}";
         public static ProgramMode ENM_PROGRAM_MODE = ProgramMode.ClientVersion;
         // live version
-        public static String STR_WEB_SERVICE_END_POINT = "http://sw.hostingvendor.example/AppHostingServiceLib02/AppHostingService.svc";
+        public static String STR_WEB_SERVICE_END_POINT = "https://sw.hostingvendor.example/AppHostingServiceLib02/AppHostingService.svc";
 
         public static String STR_REG_LOC_LOGIN_CREDENTIAL = "Software\\HostingVendor\\RDPClient";
 

@@ -247,10 +247,12 @@ namespace RDPClient
                 {
                     if (registryKey != null)
                     {
-                        // Opens the key read-only only to test that it exists, so the "does not
-                        // exist" message appears instead of an exception from DeleteSubKeyTree.
-                        if (registryKey.OpenSubKey("MSLicensing", false) != null)
+                        // Opens the key read-only only to test that it exists, and closes it again, so the
+                        // "does not exist" message appears instead of an exception from DeleteSubKeyTree.
+                        Microsoft.Win32.RegistryKey objLicensingKey = registryKey.OpenSubKey("MSLicensing", false);
+                        if (objLicensingKey != null)
                         {
+                            objLicensingKey.Close();
                             // Removes MSLicensing together with all of its subkeys and values.
                             registryKey.DeleteSubKeyTree("MSLicensing");
                             registryKey.Close();

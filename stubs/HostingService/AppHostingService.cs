@@ -1,5 +1,5 @@
 // Stand-in for the hosting web service (AppHostingService.svc), a server that can't be had here.
-// It hosts the client's own IAppHostingService contract on 127.0.0.1 and answers from accounts.csv:
+// It hosts the client's own IAppHostingService contract over HTTPS on localhost and answers from accounts.csv:
 // a row whose email and password match gives its server, RDP user and RDP password; else IsValid is false.
 using System;
 using System.IO;
@@ -25,9 +25,9 @@ namespace RDPClient.Stubs
 
         static void Main(string[] args)
         {
-            String strAddress = args.Length > 0 ? args[0] : "http://127.0.0.1:8731/AppHostingService.svc";
+            String strAddress = args.Length > 0 ? args[0] : "https://localhost:8731/AppHostingService.svc";
             ServiceHost objHost = new ServiceHost(typeof(AppHostingService));
-            objHost.AddServiceEndpoint(typeof(IAppHostingService), new BasicHttpBinding(), strAddress);
+            objHost.AddServiceEndpoint(typeof(IAppHostingService), new BasicHttpBinding(BasicHttpSecurityMode.Transport), strAddress);
             objHost.Open();
             Console.WriteLine("AppHostingService stand-in listening on " + strAddress);
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
