@@ -10,7 +10,7 @@ dotnet build -nologo -v q stubs/HostingService/HostingService.csproj
 XUNIT_CONSOLE="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 if [ "$1" = test ]; then export HOME="$(mktemp -d)"; fi
 mkdir -p "$HOME/.local/share/fonts"
-cp 002_RDPClient/src/Fonts/Montserrat-Regular.ttf "$HOME/.local/share/fonts/"
+cp RDPClient/Fonts/Montserrat-Regular.ttf "$HOME/.local/share/fonts/"
 fc-cache -f > /dev/null
 # The stand-in hosting service answers over HTTPS: made once for the user, a self-signed certificate for
 # localhost is what Mono's HttpListener serves on port 8731 and what the user's Mono trust store trusts.
