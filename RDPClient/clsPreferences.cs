@@ -236,7 +236,7 @@ namespace RDPClient
         // -------------------------- 
         // Static method to write to the file path 
         // -------------------------- 
-        public static void WritePreferenceFromFile(String strFilePath, clsPreferences objPref)
+        public static void WritePreferenceToFile(String strFilePath, clsPreferences objPref)
         {
             try
             {

@@ -201,7 +201,7 @@ namespace RDPClient
                 objOptions.setPreference(objPref);
                 if (objOptions.ShowDialog(this) == DialogResult.OK)
                 {
-                    clsPreferences.WritePreferenceFromFile(clsGlobalConstants.STR_PREF_FILE_FULL_PATH, objOptions.getPreference());
+                    clsPreferences.WritePreferenceToFile(clsGlobalConstants.STR_PREF_FILE_FULL_PATH, objOptions.getPreference());
                 }
             }
         }

@@ -39,7 +39,7 @@ namespace RDPClient.Tests
         {
             String strRdpFile = clsGlobalConstants.STR_PREF_FOLDER_PATH + "RDPClient.rdp";
             File.Delete(strRdpFile);
-            clsPreferences.WritePreferenceFromFile(clsGlobalConstants.STR_PREF_FILE_FULL_PATH, objPref);
+            clsPreferences.WritePreferenceToFile(clsGlobalConstants.STR_PREF_FILE_FULL_PATH, objPref);
             using (frmLogin objLogin = doShowLogin())
             {
                 doFind<TextBox>(objLogin, "textBox_Login_Email").Text = STR_EMAIL;
