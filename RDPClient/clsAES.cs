@@ -38,17 +38,17 @@ namespace RDPClient
         /// <returns>Encyrpted string as hex value.</returns>
         private static string EncryptStringToBytes_Aes(string plainText, byte[] key, byte[] IV)
         {
-            if ((((plainText == null) || (plainText.Length <= 0))))
+            if (plainText == null || plainText.Length <= 0)
             {
                 return string.Empty;
             }
 
-            if ((((key == null) || (key.Length <= 0))))
+            if (key == null || key.Length <= 0)
             {
                 throw new System.ArgumentNullException("Key");
             }
 
-            if ((((IV == null) || (IV.Length <= 0))))
+            if (IV == null || IV.Length <= 0)
             {
                 throw new System.ArgumentNullException("IV");
             }
@@ -78,13 +78,13 @@ namespace RDPClient
                 }
             }
 
-            System.Text.StringBuilder emlStr = new System.Text.StringBuilder();
+            System.Text.StringBuilder objHexString = new System.Text.StringBuilder();
 
             for (int intCount = 0; intCount <= encrypted.Length - 1; intCount++)
             {
-                emlStr.Append(Microsoft.VisualBasic.Strings.Right("00" + Microsoft.VisualBasic.Conversion.Hex(encrypted[intCount]), 2));
+                objHexString.Append(Microsoft.VisualBasic.Strings.Right("00" + Microsoft.VisualBasic.Conversion.Hex(encrypted[intCount]), 2));
             }
-            return emlStr.ToString();
+            return objHexString.ToString();
         }
 
         /// <summary>
@@ -96,17 +96,14 @@ namespace RDPClient
         /// <returns>Plain text after decryption.</returns>
         private static string DecryptStringFromBytes_Aes(string cipherText, byte[] key, byte[] IV)
         {
-            int encCount = ((int)(System.Math.Round(Microsoft.VisualBasic.Strings.Len(cipherText) / 2.0)));
-            string[] arrStr = new string[encCount - 1 + 1];
+            int encCount = (int)System.Math.Round(Microsoft.VisualBasic.Strings.Len(cipherText) / 2.0);
+            string[] arrStr = new string[encCount];
 
-            string strInput;
-            int cnt = 0;
-
-            strInput = cipherText;
+            string strInput = cipherText;
             for (int intCount = 0; intCount <= encCount - 1; intCount++)
             {
                 arrStr[intCount] = Microsoft.VisualBasic.Strings.Left(strInput, 2);
-                if ((((Microsoft.VisualBasic.Strings.Len(strInput) == 2))))
+                if (Microsoft.VisualBasic.Strings.Len(strInput) == 2)
                 {
                     arrStr[intCount] = Microsoft.VisualBasic.Strings.Right(strInput, 2);
                     break;
@@ -116,31 +113,27 @@ namespace RDPClient
                     strInput = Microsoft.VisualBasic.Strings.Right(strInput, Microsoft.VisualBasic.Strings.Len(strInput) - 2);
                 }
             }
-            byte[] dataByte = new byte[encCount - 1 + 1];
-            cnt = 0;
+            byte[] dataByte = new byte[encCount];
             for (int intCount = 0; intCount <= Microsoft.VisualBasic.Information.UBound(arrStr, 1); intCount++)
             {
-                dataByte[cnt] = Convert.ToByte(Convert.ToInt32(arrStr[intCount], 16));
-                cnt = cnt + 1;
+                dataByte[intCount] = Convert.ToByte(Convert.ToInt32(arrStr[intCount], 16));
             }
 
-            if ((((dataByte == null) || (dataByte.Length <= 0))))
+            if (dataByte == null || dataByte.Length <= 0)
             {
                 return string.Empty;
             }
 
 
-            if ((((key == null) || (key.Length <= 0))))
+            if (key == null || key.Length <= 0)
             {
                 throw new System.ArgumentNullException("Key");
             }
 
-            if ((((IV == null) || (IV.Length <= 0))))
+            if (IV == null || IV.Length <= 0)
             {
                 throw new System.ArgumentNullException("IV");
             }
-
-            string retString = null;
 
             using (System.Security.Cryptography.Aes aesAlg = System.Security.Cryptography.Aes.Create())
             {
@@ -156,8 +149,7 @@ namespace RDPClient
                         using (System.IO.StreamReader srDecrypt = new System.IO.StreamReader(csDecrypt, System.Text.Encoding.Unicode))
                         {
 
-                            retString = srDecrypt.ReadToEnd();
-                            return retString;
+                            return srDecrypt.ReadToEnd();
                         }
                     }
                 }
