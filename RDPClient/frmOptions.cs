@@ -28,23 +28,23 @@ namespace RDPClient
 
             // Replaces the designer font by name with the Montserrat family loaded by frmLogin.
             // This relies on that collection already holding a "Montserrat" entry.
-            groupBox_Screen.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            radioButton_Screen_Span.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            comboBox_Screen_FullScreenSelection.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            numericUpDown_Screen_Custom_Vertical.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            numericUpDown_Screen_Custom_Horizontal.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            label_Screen_Custom_By.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            radioButton_Screen_CustomSize.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            radioButton_Screen_FullScreen.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            groupBox_Adv.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            label_Adv_RestTSLicense.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            button_Adv_ResetTSLicense.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            button_OK.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            button_Cancel.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            groupBox_Redirection.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            checkBox_Redirection_Clipboard.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            checkBox_Redirection_Printers.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            checkBox_Redirection_LocalDrives.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            groupBox_Screen.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            radioButton_Screen_Span.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            comboBox_Screen_FullScreenSelection.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            numericUpDown_Screen_Custom_Vertical.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            numericUpDown_Screen_Custom_Horizontal.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            label_Screen_Custom_By.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            radioButton_Screen_CustomSize.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            radioButton_Screen_FullScreen.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            groupBox_Adv.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            label_Adv_RestTSLicense.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            button_Adv_ResetTSLicense.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            button_OK.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            button_Cancel.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            groupBox_Redirection.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            checkBox_Redirection_Clipboard.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            checkBox_Redirection_Printers.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
+            checkBox_Redirection_LocalDrives.Font = new Font(frmLogin.MontserratFonts["Montserrat"], 8.249999f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 
             // One handler serves all three radio buttons. It reads which one is checked rather
             // than which one sent the event.
@@ -127,8 +127,8 @@ namespace RDPClient
 
                 // NumericUpDown.Value throws ArgumentOutOfRangeException outside the designer
                 // range of 1 to 5000, so stored sizes must stay within it.
-                numericUpDown_Screen_Custom_Horizontal.Value = (decimal)objPref.CustomScreenSizeHorizontal;
-                numericUpDown_Screen_Custom_Vertical.Value = (decimal)objPref.CustomScreenSizeVertical;
+                numericUpDown_Screen_Custom_Horizontal.Value = objPref.CustomScreenSizeHorizontal;
+                numericUpDown_Screen_Custom_Vertical.Value = objPref.CustomScreenSizeVertical;
 
 
 
@@ -263,7 +263,7 @@ namespace RDPClient
                         }
                     }
                 }
-        }
+            }
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message);
